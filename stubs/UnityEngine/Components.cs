@@ -35,9 +35,9 @@ namespace UnityEngine
 		public void PlayOneShot(AudioClip clip) => PlayOneShot(clip, 1);
 
 		public void PlayOneShot(AudioClip clip, float volumeScale) =>
-			Engine.Say(name, "plays " + clip?.name + " at " + Engine.Number(volume * volumeScale));
+			Engine.Say(name, "plays " + (clip?.name ?? "no clip") + " at " + Engine.Number(volume * volumeScale));
 
-		public void Play() => Engine.Say(name, "plays " + clip?.name + " at " + Engine.Number(volume));
+		public void Play() => PlayOneShot(clip);
 
 		public void Stop() => Engine.Say(name, "sound stopped");
 	}

@@ -150,7 +150,8 @@ namespace UnityEngine
 	{
 		public static float time => Engine.Now / (float)Engine.FramesPerSecond;
 
-		public static float deltaTime => 1f / Engine.FramesPerSecond;
+		/// <summary>Zero in the first frame, so that the frames' deltas add up to time.</summary>
+		public static float deltaTime => Engine.Frame > 0 ? 1f / Engine.FramesPerSecond : 0;
 	}
 
 	public class WaitForSeconds
