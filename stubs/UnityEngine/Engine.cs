@@ -53,7 +53,7 @@ namespace UnityEngine
 
 		static void RunFrame()
 		{
-			var behaviours = Live().ToList();
+			var behaviours = Behaviours();
 			foreach (var b in behaviours.Where(b => !b.started && b.Alive))
 			{
 				b.started = true;
@@ -62,12 +62,13 @@ namespace UnityEngine
 			foreach (var b in behaviours.Where(b => b.started && b.Alive))
 				b.Call("Update");
 			foreach (var r in routines.Where(r => r.wake <= Frame).ToList())
-				Step(r);
+				if (routines.Contains(r))
+					Step(r);
 			foreach (var o in World.Where(o => o.activeSelf).ToList())
 				foreach (var c in o.components.ToList())
 					c.EndFrame();
 			GUI.drawn.Clear();
-			foreach (var b in Live().Where(b => b.started))
+			foreach (var b in Behaviours().Where(b => b.started && b.Alive))
 			{
 				GUI.color = new Color(1, 1, 1, 1);
 				b.Call("OnGUI");
@@ -77,8 +78,7 @@ namespace UnityEngine
 			ToDestroy.Clear();
 		}
 
-		static IEnumerable<MonoBehaviour> Live() =>
-			World.Where(o => o.activeSelf).SelectMany(o => o.components.OfType<MonoBehaviour>()).ToList().Where(b => b.Alive);
+		static List<MonoBehaviour> Behaviours() => World.SelectMany(o => o.components.OfType<MonoBehaviour>()).ToList();
 
 		static void Remove(Object o)
 		{

@@ -104,9 +104,9 @@ namespace UnityEngine
 			set => gameObject.name = value;
 		}
 
-		public T GetComponent<T>() where T : Component => gameObject.GetComponent<T>();
+		public T GetComponent<T>() where T : Component => (T)GetComponent(typeof(T));
 
-		public Component GetComponent(Type type) => gameObject.GetComponent(type);
+		public Component GetComponent(Type type) => type.IsInstanceOfType(this) ? this : gameObject.GetComponent(type);
 
 		public void SendMessage(string methodName, object value) => gameObject.SendMessage(methodName, value);
 
