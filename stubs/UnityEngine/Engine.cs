@@ -131,7 +131,7 @@ namespace UnityEngine
 
 		internal static void Say(string who, string what)
 		{
-			string line = Time.time.ToString("0.00", CultureInfo.InvariantCulture) + " " + who + ": " + what;
+			string line = Number(Time.time) + " " + who + ": " + what;
 			Lines.Add(line);
 			Console.WriteLine(line);
 		}
