@@ -1,6 +1,6 @@
 using UnityEngine;
 
-[System.SerializableAttribute]
+[System.Serializable]
 public class AIZvuk : MonoBehaviour
 {
 	public Transform target;
